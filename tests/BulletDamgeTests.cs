@@ -16,9 +16,9 @@ public class BulletDamgeTests {
     {
         for (int i = 0; i < 4; i++) PlayerPrefs.SetFloat("Robot" + (i + 1) + "Gun1", levels[i]);
         GameObject target = new GameObject { tag = tag }.AddComponent<Rigidbody>().gameObject;
-        target.AddComponent<T>();
+        T health = target.AddComponent<T>();
         bullet.SendMessage("OnCollisionEnter", new Collision { gameObject = target });
-        return (target.GetComponent<T>().health, target.GetComponent<Rigidbody>().force.z);
+        return (health.health, target.GetComponent<Rigidbody>().force.z);
     }
 
     [Fact]
